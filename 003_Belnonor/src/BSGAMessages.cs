@@ -76,6 +76,11 @@ namespace Belnonor
         private const string BS_INTRO_TXT_HD_ES = "Hearing Guardian";
         private const string BS_INTRO_TXT_HD_FR = "Hearing Guardian";
 
+        private const string BS_VOLUME_SET_MSG_PT = "O volume do sistema foi ajustado para esta sessão.";
+        private const string BS_VOLUME_SET_MSG_EN = "The system volume has been set for this session.";
+        private const string BS_VOLUME_SET_MSG_ES = "El volumen del sistema fue ajustado para esta sesión.";
+        private const string BS_VOLUME_SET_MSG_FR = "Le volume du système a été réglé pour cette session.";
+
         /// <summary>
         /// The tags are distinct, so the order of the checks does not change the result. The
         /// comparison is case-sensitive, so "pt" falls through to English. A null tag throws
@@ -226,6 +231,23 @@ namespace Belnonor
                 return BS_INTRO_TXT_HD_EN;
             else
                 return BS_INTRO_TXT_HD_EN;
+        }
+
+        /// <summary>
+        /// Tells the user that the program set the system volume when the session began.
+        /// </summary>
+        public string volumeSetMsg(string langTag)
+        {
+            if (langTag.Equals("PT"))
+                return BS_VOLUME_SET_MSG_PT;
+            else if (langTag.Equals("ES"))
+                return BS_VOLUME_SET_MSG_ES;
+            else if (langTag.Equals("FR"))
+                return BS_VOLUME_SET_MSG_FR;
+            else if (langTag.Equals("EN"))
+                return BS_VOLUME_SET_MSG_EN;
+            else
+                return BS_VOLUME_SET_MSG_EN;
         }
 
     }

@@ -50,32 +50,32 @@ namespace Belnonor
             _bsUsageGraph = usageGraph;
             // Only the right bank is given fader and track images here. The left bank is not
             // assigned images in this method.
-            bSRSlider1.imgFace.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
-            bSRSlider1.imgSlider.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
-            bSRSlider2.imgFace.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
-            bSRSlider2.imgSlider.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
-            bSRSlider3.imgFace.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
-            bSRSlider3.imgSlider.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
-            bSRSlider4.imgFace.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
-            bSRSlider4.imgSlider.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
-            bSRSlider5.imgFace.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
-            bSRSlider5.imgSlider.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
-            bSRSlider6.imgFace.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
-            bSRSlider6.imgSlider.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
-            bSRSlider7.imgFace.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
-            bSRSlider7.imgSlider.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
-            bSRSlider8.imgFace.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
-            bSRSlider8.imgSlider.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
-            bSRSlider9.imgFace.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
-            bSRSlider9.imgSlider.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
-            bSImageEndPage.LeaveImage = @"/CALRIVAN;component/Images/slider/btnEndSlider_none.png";
-            bSImageEndPage.EnterImage = @"/CALRIVAN;component/Images/slider/btnEndSlider.png";
-            bSImagePrevPage.LeaveImage = @"/CALRIVAN;component/Images/slider/btnPrevPage_none.png";
-            bSImagePrevPage.EnterImage = @"/CALRIVAN;component/Images/slider/btnPrevPage.png";
-            bSImageFirstPage.LeaveImage = @"/CALRIVAN;component/Images/slider/btnFristSlider_none.png";
-            bSImageFirstPage.EnterImage = @"/CALRIVAN;component/Images/slider/btnFristSlider.png";
-            bSImageNextPage.LeaveImage = @"/CALRIVAN;component/Images/slider/btnNextPage_none.png";
-            bSImageNextPage.EnterImage = @"/CALRIVAN;component/Images/slider/btnNextPage.png";
+            bSRSlider1.imgFace.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
+            bSRSlider1.imgSlider.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
+            bSRSlider2.imgFace.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
+            bSRSlider2.imgSlider.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
+            bSRSlider3.imgFace.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
+            bSRSlider3.imgSlider.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
+            bSRSlider4.imgFace.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
+            bSRSlider4.imgSlider.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
+            bSRSlider5.imgFace.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
+            bSRSlider5.imgSlider.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
+            bSRSlider6.imgFace.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
+            bSRSlider6.imgSlider.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
+            bSRSlider7.imgFace.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
+            bSRSlider7.imgSlider.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
+            bSRSlider8.imgFace.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
+            bSRSlider8.imgSlider.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
+            bSRSlider9.imgFace.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_fader.png", UriKind.RelativeOrAbsolute));
+            bSRSlider9.imgSlider.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/R_sliderbg.png", UriKind.RelativeOrAbsolute));
+            bSImageEndPage.LeaveImage = @"/HG;component/Images/slider/btnEndSlider_none.png";
+            bSImageEndPage.EnterImage = @"/HG;component/Images/slider/btnEndSlider.png";
+            bSImagePrevPage.LeaveImage = @"/HG;component/Images/slider/btnPrevPage_none.png";
+            bSImagePrevPage.EnterImage = @"/HG;component/Images/slider/btnPrevPage.png";
+            bSImageFirstPage.LeaveImage = @"/HG;component/Images/slider/btnFristSlider_none.png";
+            bSImageFirstPage.EnterImage = @"/HG;component/Images/slider/btnFristSlider.png";
+            bSImageNextPage.LeaveImage = @"/HG;component/Images/slider/btnNextPage_none.png";
+            bSImageNextPage.EnterImage = @"/HG;component/Images/slider/btnNextPage.png";
             if (_bsUsageGraph != null)
             {
                 // Paging starts from the highest index, the same index the First-page button
@@ -208,12 +208,12 @@ namespace Belnonor
         /// </summary>
         private void stackPanelBSLR_MouseEnter(object sender, MouseEventArgs e)
         {
-            imgBg.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/bgLRSlider_Light.png", UriKind.RelativeOrAbsolute));
+            imgBg.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/bgLRSlider_Light.png", UriKind.RelativeOrAbsolute));
         }
 
         private void stackPanelBSLR_MouseLeave(object sender, MouseEventArgs e)
         {
-            imgBg.Source = new BitmapImage(new Uri(@"/CALRIVAN;component/Images/slider/bgLRSlider_None.png", UriKind.RelativeOrAbsolute));
+            imgBg.Source = new BitmapImage(new Uri(@"/HG;component/Images/slider/bgLRSlider_None.png", UriKind.RelativeOrAbsolute));
         }
 
         public void OnFirstPageAction()

@@ -86,6 +86,10 @@ namespace Belnonor
         {
             return _bsGaMsg.gaUpdMsgUpdWarning(_langId);
         }
+        public string BsVolumeSetMsg()
+        {
+            return _bsGaMsg.volumeSetMsg(_langId);
+        }
         public string BsDlgFirstNameTag()
         {
             return _bsDlgTag.dlgFirstNameTag(_langId);

@@ -1,4 +1,3 @@
-using ServiceReferenceHG;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using CALRIVAN.YaG.MiscFunctions;
 using System.Windows.Media.Animation;
 
 namespace Belnonor

@@ -24,7 +24,7 @@ namespace Belnonor
             //1설 9보다 작거나 같을경우
             if (dday > 0 && dday <= 9)
             {
-                strDdayPath = string.Format("/CALRIVAN;component/Images/D-Day/D_00{0}.png", dday);
+                strDdayPath = string.Format("/HG;component/Images/D-Day/D_00{0}.png", dday);
                 imgDDay3.Source = new BitmapImage(new System.Uri(strDdayPath, UriKind.RelativeOrAbsolute));
                 return;
             }
@@ -35,8 +35,8 @@ namespace Belnonor
                 string strDdayPath1;
     
                 // For 42, imgDDay2 shows D_004 and imgDDay3 shows D_002.
-                strDdayPath  = string.Format("/CALRIVAN;component/Images/D-Day/D_00{0}.png", dday.ToString().Substring(0, 1));
-                strDdayPath1 = string.Format("/CALRIVAN;component/Images/D-Day/D_00{0}.png", dday.ToString().Substring(1, 1));
+                strDdayPath  = string.Format("/HG;component/Images/D-Day/D_00{0}.png", dday.ToString().Substring(0, 1));
+                strDdayPath1 = string.Format("/HG;component/Images/D-Day/D_00{0}.png", dday.ToString().Substring(1, 1));
 
                 imgDDay2.Source = new BitmapImage(new System.Uri(strDdayPath, UriKind.RelativeOrAbsolute));
                 imgDDay3.Source = new BitmapImage(new System.Uri(strDdayPath1, UriKind.RelativeOrAbsolute));
@@ -48,9 +48,9 @@ namespace Belnonor
             // digits show, so 1234 shows 1, 2, 3.
             if (dday >= 100)
             {
-                var imgPath  = string.Format("/CALRIVAN;component/Images/D-Day/D_00{0}.png", dday.ToString().Substring(0, 1));
-                strDdayPath  = string.Format("/CALRIVAN;component/Images/D-Day/D_00{0}.png", dday.ToString().Substring(1, 1));
-                var strDdayPath1 = string.Format("/CALRIVAN;component/Images/D-Day/D_00{0}.png", dday.ToString().Substring(2, 1));
+                var imgPath  = string.Format("/HG;component/Images/D-Day/D_00{0}.png", dday.ToString().Substring(0, 1));
+                strDdayPath  = string.Format("/HG;component/Images/D-Day/D_00{0}.png", dday.ToString().Substring(1, 1));
+                var strDdayPath1 = string.Format("/HG;component/Images/D-Day/D_00{0}.png", dday.ToString().Substring(2, 1));
 
                 imgDDay1.Source = new BitmapImage(new System.Uri(imgPath, UriKind.RelativeOrAbsolute));
                 imgDDay2.Source = new BitmapImage(new System.Uri(strDdayPath, UriKind.RelativeOrAbsolute));

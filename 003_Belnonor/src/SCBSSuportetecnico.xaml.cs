@@ -2,7 +2,6 @@ using System;
 using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Input;
-using Microsoft.DirectX.AudioVideoPlayback;
 using System.Security.Cryptography;
 namespace Belnonor
 {
@@ -29,10 +28,10 @@ namespace Belnonor
         public void Initialize()
         {
             SetLanguage(new BSLocale(App.BsLanguageId));
-            imgClose.LeaveImage = "/CALRIVAN;component/Images/transparent.png";
-            imgClose.EnterImage = "/CALRIVAN;component/Images/x_Expiration_Rollover.png";
-            imgOK.LeaveImage = "/CALRIVAN;component/Images/ok_none.png";
-            imgOK.EnterImage = "/CALRIVAN;component/Images/ok_roll_over.png";
+            imgClose.LeaveImage = "/HG;component/Images/transparent.png";
+            imgClose.EnterImage = "/HG;component/Images/x_Expiration_Rollover.png";
+            imgOK.LeaveImage = "/HG;component/Images/ok_none.png";
+            imgOK.EnterImage = "/HG;component/Images/ok_roll_over.png";
         }
 
         private void AppLanguageChanged()
@@ -93,28 +92,28 @@ namespace Belnonor
         private void textBoxName_TextChanged(object sender, TextChangedEventArgs e)
         {
             if (textBoxName.Text.Trim().Length > 0)
-                imgCheckName.Source = new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("/CALRIVAN;component/Images/register/{0}", "licence_v.png"), System.UriKind.RelativeOrAbsolute));
+                imgCheckName.Source = new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("/HG;component/Images/register/{0}", "licence_v.png"), System.UriKind.RelativeOrAbsolute));
             else
-                this.imgCheckName.Source = new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("/CALRIVAN;component/Images/register/{0}", "licence_x.png"), System.UriKind.RelativeOrAbsolute));
+                this.imgCheckName.Source = new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("/HG;component/Images/register/{0}", "licence_x.png"), System.UriKind.RelativeOrAbsolute));
         }
 
         private void textBoxEmail_TextChanged(object sender, TextChangedEventArgs e)
         {
             if (BSValidateEmail.IsValid(textBoxEmail.Text))
-                imgCheckEmail.Source = new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("/CALRIVAN;component/Images/register/{0}", "licence_v.png"), System.UriKind.RelativeOrAbsolute));
+                imgCheckEmail.Source = new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("/HG;component/Images/register/{0}", "licence_v.png"), System.UriKind.RelativeOrAbsolute));
             else
-                this.imgCheckEmail.Source = new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("/CALRIVAN;component/Images/register/{0}", "licence_x.png"), System.UriKind.RelativeOrAbsolute));
+                this.imgCheckEmail.Source = new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("/HG;component/Images/register/{0}", "licence_x.png"), System.UriKind.RelativeOrAbsolute));
         }
 
         private void textBoxMessage_TextChanged(object sender, TextChangedEventArgs e)
         {
             if (textBoxMessage.Text.Trim().Length > 0)
             {
-                imgCheckMess.Source = new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("/CALRIVAN;component/Images/register/{0}", "licence_v.png"), System.UriKind.RelativeOrAbsolute));
+                imgCheckMess.Source = new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("/HG;component/Images/register/{0}", "licence_v.png"), System.UriKind.RelativeOrAbsolute));
             }
             else
             {
-                this.imgCheckMess.Source = new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("/CALRIVAN;component/Images/register/{0}", "licence_x.png"), System.UriKind.RelativeOrAbsolute));
+                this.imgCheckMess.Source = new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("/HG;component/Images/register/{0}", "licence_x.png"), System.UriKind.RelativeOrAbsolute));
             }
         }
 

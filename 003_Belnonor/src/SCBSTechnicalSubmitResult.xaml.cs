@@ -19,10 +19,10 @@ namespace Belnonor
             Owner = System.Windows.Application.Current.MainWindow;
             App.LanguageChanged += AppLanguageChanged;
             _result = result;
-            this.bSImageClose.LeaveImage = "/CALRIVAN;component/Images/transparent.png";
-            this.bSImageClose.EnterImage = "/CALRIVAN;component/Images/tech_support/x_suport_result_Rollover.png";
-            bSImageOK.LeaveImage = "/CALRIVAN;component/Images/ok_none.png";
-            bSImageOK.EnterImage = "/CALRIVAN;component/Images/ok_roll_over.png";
+            this.bSImageClose.LeaveImage = "/HG;component/Images/transparent.png";
+            this.bSImageClose.EnterImage = "/HG;component/Images/tech_support/x_suport_result_Rollover.png";
+            bSImageOK.LeaveImage = "/HG;component/Images/ok_none.png";
+            bSImageOK.EnterImage = "/HG;component/Images/ok_roll_over.png";
             // Texts are applied once the window has loaded and again on every language change.
             Loaded += TechnicalSubmitResultLoaded;
         }

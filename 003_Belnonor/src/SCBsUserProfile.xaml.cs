@@ -19,6 +19,9 @@ namespace Belnonor
             InitializeComponent();
             Owner = Application.Current.MainWindow;
             Loaded += BsUserProfileLoaded;
+            profileUpdateTab.ChangePasswordClick += ChangePasswordClick;
+            profileUpdateTab.LogoutClick += LogoutClick;
+            changePasswordTab.ProfileUpdateClick += ProfileUpdateClick;
         }
 
         /// <summary>
@@ -32,20 +35,20 @@ namespace Belnonor
 
         private void imgExit_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            imgExit.Source = new BitmapImage(new Uri("/CALRIVAN;component/Images/register/licence_x.png", UriKind.RelativeOrAbsolute));
+            imgExit.Source = new BitmapImage(new Uri("/HG;component/Images/register/licence_x.png", UriKind.RelativeOrAbsolute));
             Close();
         }
 
         private void imgExit_MouseEnter(object sender, MouseEventArgs e)
         {
             Cursor = Cursors.Hand;
-            imgExit.Source = new BitmapImage(new Uri("/CALRIVAN;component/Images/register/cdkey_x_on.png", UriKind.RelativeOrAbsolute));
+            imgExit.Source = new BitmapImage(new Uri("/HG;component/Images/register/cdkey_x_on.png", UriKind.RelativeOrAbsolute));
         }
 
         private void imgExit_MouseLeave(object sender, MouseEventArgs e)
         {
             Cursor = Cursors.Arrow;
-            imgExit.Source = new BitmapImage(new Uri("/CALRIVAN;component/Images/register/cdkey_x_out.png", UriKind.RelativeOrAbsolute));
+            imgExit.Source = new BitmapImage(new Uri("/HG;component/Images/register/cdkey_x_out.png", UriKind.RelativeOrAbsolute));
         }
 
         /// <summary>
