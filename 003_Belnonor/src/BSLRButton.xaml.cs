@@ -34,8 +34,12 @@ namespace Belnonor
         {
             InitializeComponent();
 
-            BitmapLeftActive = new BitmapImage(new Uri("/CALRIVAN;component/Images/left_right/center_L_On.png", UriKind.RelativeOrAbsolute));
-            BitmapRightActive = new BitmapImage(new Uri("/CALRIVAN;component/Images/left_right/center_R_On.png", UriKind.RelativeOrAbsolute));
+            BitmapLeftActive = new BitmapImage(new Uri("/HG;component/Images/left_right/center_L_On.png", UriKind.RelativeOrAbsolute));
+            BitmapRightActive = new BitmapImage(new Uri("/HG;component/Images/left_right/center_R_On.png", UriKind.RelativeOrAbsolute));
+
+            ImgBackground.Source = new BitmapImage(App.BitmapsLr[4]);
+            ImgLeftHover.Source = new BitmapImage(App.BitmapsLr[1]);
+            ImgRightHover.Source = new BitmapImage(App.BitmapsLr[3]);
         }
 
         public void Initialize(BSLRDown bslrDown)

@@ -49,8 +49,8 @@ namespace Belnonor
         {
             _bslrButton = bslrButton;
 
-            ImageRate.MouseMove += RateMouseMove;
-            ImageRate.MouseLeftButtonDown += RateMouseClick;
+            MouseMove += RateMouseMove;
+            MouseLeftButtonDown += RateMouseClick;
             InitAnimation();
         }
 

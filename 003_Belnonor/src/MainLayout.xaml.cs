@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Resources;
 using System.Windows.Threading;
-using Microsoft.DirectX.AudioVideoPlayback;
 
 namespace Belnonor
 {
@@ -162,23 +161,32 @@ namespace Belnonor
 
                 bSLRButton.Initialize(bSLRDown);
                 bSLRButton.Reset();
+                bSLRButton.DoAction += LeftRightAction;
+                bSHeadphone.DoAction += HeadphoneChanged;
 
                 bSLRRate.Initialize(bSLRButton);
                 bSLRRate.StopRate();
 
                 bSVSliderControl.Initialize();
                 bSVSliderControl.InActive();
+                bSVSliderControl.ValueChanged += VSliderControlValueChanged;
 
                 // The third argument marks the index as left (true) or right (false). Each side
                 // reports to both info panels.
                 bS9IndexLeft.Initialize(bSVSliderControl, bSLRSliderPage, true);
                 bS9IndexLeft.IndexChanged += bSLeftInfo.Index9Changed;
                 bS9IndexLeft.IndexChanged += bSRightInfo.Index9Changed;
+                bS9IndexLeft.SelectedItemChanged += IndexSelectedItemChanged;
+                bS9IndexLeft.Rate += IndexRate;
+                bS9IndexLeft.StopRate += IndexStopRate;
                 bS9IndexLeft.Stop();
 
                 bS9IndexRight.Initialize(bSVSliderControl, bSLRSliderPage, false);
                 bS9IndexRight.IndexChanged += bSLeftInfo.Index9Changed;
                 bS9IndexRight.IndexChanged += bSRightInfo.Index9Changed;
+                bS9IndexRight.SelectedItemChanged += IndexSelectedItemChanged;
+                bS9IndexRight.Rate += IndexRate;
+                bS9IndexRight.StopRate += IndexStopRate;
                 bS9IndexRight.Stop();
 
                 bS134Index.Initialize(bSVSliderControl);
@@ -193,6 +201,9 @@ namespace Belnonor
                 // user update custom image controls
                 bSImageUserUpdate.LeaveImage = "/HG;component/Images/update/usrupdate_none.png";
                 bSImageUserUpdate.EnterImage = "/HG;component/Images/update/usrupdate_light.png";
+
+                if (App.UpdateAvaliable)
+                    bSUpdateButton.BlinkUpdate();
 
                 // DDay label
                 ResetDDay();
