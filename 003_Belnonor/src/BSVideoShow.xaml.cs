@@ -16,6 +16,7 @@ namespace Belnonor
         {
             InitializeComponent();
             Owner = Application.Current.MainWindow;
+            Owner.Closing += OwnerClosing;
         }
 
         public void StartVideo(string url)
@@ -34,13 +35,20 @@ namespace Belnonor
             base.Close();
         }
 
+        /// <summary>
+        /// The main window closes the windows it owns, this one included.
+        /// </summary>
+        private void OwnerClosing(object sender, CancelEventArgs e)
+        {
+            _isClosing = true;
+        }
+
         protected override void OnClosing(CancelEventArgs e)
         {
             base.OnClosing(e);
             if (!_isClosing)
             {
-                // The user closed the video: stop it and keep the window for the next one. When
-                // the main window closes, it closes this one regardless.
+                // The user closed the video: stop it and keep the window for the next one.
                 e.Cancel = true;
                 webBrowser.Navigate("about:blank");
                 Hide();
