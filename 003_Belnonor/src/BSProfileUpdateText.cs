@@ -1,7 +1,8 @@
 namespace Belnonor
 {
     /// <summary>
-    /// Profile-update result messages in English, Portuguese and Spanish.
+    /// Profile window captions and profile-update result messages in English, Portuguese and
+    /// Spanish.
     /// </summary>
     public class BSProfileUpdateText
     {
