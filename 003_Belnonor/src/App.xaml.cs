@@ -303,8 +303,9 @@ namespace Belnonor
             else if (processes.Any(p => p.Id != currentProcess.Id))
             {
                 MessageBox.Show("Another instance is already running.", "Application already running", MessageBoxButton.OK, MessageBoxImage.Exclamation);
-                // Shows the message and requests shutdown. The running instance is left as it is.
-                Current.Shutdown();
+                // Shows the message and ends this process at once, like the /u branch, so the
+                // running instance and its temp folder are left as they are.
+                Environment.Exit(0);
             }
         }
 

@@ -128,7 +128,8 @@ namespace Belnonor
             double ratio = ( (float)this.Width - imgFader.Width ) / _maxSliderValue;
             double result = (ratio * value);
 
-            if (result < 0)
+            // With a maximum of 0 the ratio is infinite and value 0 gives NaN: the knob stays left.
+            if (result < 0 || double.IsNaN(result))
                 result = 0;
             else if (result > (this.Width - imgFader.Width))
                 result = this.Width - imgFader.Width;

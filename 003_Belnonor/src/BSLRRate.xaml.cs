@@ -95,7 +95,7 @@ namespace Belnonor
             {
                 // Going through screen coordinates maps the point from the strip into the button's
                 // own coordinates, even though the two controls sit in different places.
-                var point = PointToScreen(e.GetPosition(ImageRate));
+                var point = PointToScreen(e.GetPosition(this));
                 if (_bslrButton != null)
                 {
                     var buttonPoint = _bslrButton.PointFromScreen(point);
@@ -124,7 +124,7 @@ namespace Belnonor
             {
                 if (_bslrButton != null)
                 {
-                    var point = PointToScreen(e.GetPosition(ImageRate));
+                    var point = PointToScreen(e.GetPosition(this));
                     var buttonPoint = _bslrButton.PointFromScreen(point);
                     // Moves reach the button only while IsGenerateActive is false; clicks are
                     // forwarded either way.

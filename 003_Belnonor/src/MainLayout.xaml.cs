@@ -655,6 +655,8 @@ namespace Belnonor
         private void ReleaseResource()
         {
             _videoShow.Close();
+            // The layout is replaced, so it stops following the language of the next login.
+            App.LanguageChanged -= AppLanguageChanged;
             bS9IndexLeft.Pause();
             bS9IndexRight.Pause();
         }

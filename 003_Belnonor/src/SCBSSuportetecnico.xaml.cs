@@ -19,6 +19,7 @@ namespace Belnonor
             InitializeComponent();
             Owner = Application.Current.MainWindow;
             App.LanguageChanged += AppLanguageChanged;
+            Closed += delegate { App.LanguageChanged -= AppLanguageChanged; };
             Initialize();
         }
 

@@ -18,6 +18,7 @@ namespace Belnonor
             InitializeComponent();
             Owner = System.Windows.Application.Current.MainWindow;
             App.LanguageChanged += AppLanguageChanged;
+            Closed += delegate { App.LanguageChanged -= AppLanguageChanged; };
             _result = result;
             this.bSImageClose.LeaveImage = "/HG;component/Images/transparent.png";
             this.bSImageClose.EnterImage = "/HG;component/Images/tech_support/x_suport_result_Rollover.png";

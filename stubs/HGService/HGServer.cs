@@ -27,11 +27,14 @@ namespace HGService
 
         /// <summary>
         /// folder holds HGService.settings and the files folder; technical-support messages are
-        /// appended to techsupport.txt there.
+        /// appended to techsupport.txt there. A non-zero httpsPort serves the same over HTTPS as
+        /// well (the port needs a certificate bound to it).
         /// </summary>
-        public HGServer(int port, string folder)
+        public HGServer(int port, string folder, int httpsPort = 0)
         {
             _listener.Prefixes.Add(string.Format("http://+:{0}/", port));
+            if (httpsPort != 0)
+                _listener.Prefixes.Add(string.Format("https://+:{0}/", httpsPort));
             _filesFolder = Path.GetFullPath(Path.Combine(folder, "files"));
             _techSupportFile = Path.Combine(folder, "techsupport.txt");
             _settings = File.ReadAllLines(Path.Combine(folder, "HGService.settings"))

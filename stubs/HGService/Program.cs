@@ -10,12 +10,14 @@ namespace HGService
     public static class Program
     {
         /// <summary>
-        /// HGService.exe [port]: serves on the given port (80 when none is given) until ended.
+        /// HGService.exe [port [httpsPort]]: serves on the given port (80 when none is given), and
+        /// over HTTPS on httpsPort when one is given, until ended.
         /// </summary>
         public static void Main(string[] args)
         {
             var port = args.Length > 0 ? int.Parse(args[0]) : 80;
-            using (var server = new HGServer(port, AppDomain.CurrentDomain.BaseDirectory))
+            var httpsPort = args.Length > 1 ? int.Parse(args[1]) : 0;
+            using (var server = new HGServer(port, AppDomain.CurrentDomain.BaseDirectory, httpsPort))
             {
                 server.Start();
                 Console.WriteLine("HGService listening on port {0}.", port);
