@@ -23,6 +23,7 @@ namespace TalbeTia
         private readonly DirectoryInfo _resourceTempDir;
         private readonly WebClient _webClient = new WebClient();
         private readonly List<Uri> _launchWheel = new List<Uri>();
+        private bool _installerStarted;
 
         public MainWindow()
         {
@@ -44,7 +45,12 @@ namespace TalbeTia
         {
             var filePath = Path.Combine(_resourceTempDir.FullName, FileName);
             if (!asyncCompletedEventArgs.Cancelled && asyncCompletedEventArgs.Error == null && File.Exists(filePath))
+            {
                 Process.Start(filePath);
+                // The installer reads the file after this window closes, so the folder is kept;
+                // the next start's CreateTempDirectory sweeps it.
+                _installerStarted = true;
+            }
             Exit();
         }
 
@@ -70,7 +76,8 @@ namespace TalbeTia
             }
             _webClient.CancelAsync();
             _launchWheelTask.CancelAsync();
-            FreeResources();
+            if (!_installerStarted)
+                FreeResources();
             Close();
         }
 
@@ -128,8 +135,13 @@ namespace TalbeTia
             var testDirs = tempDirInfo.GetDirectories(string.Format("{0}*", prefix), SearchOption.TopDirectoryOnly);
             if (testDirs.Length > 0) {
                 foreach (var di in testDirs) {
-                    di.GetFiles().ToList().ForEach(f => f.Delete());
-                    di.Delete(true);
+                    // A folder still in use, such as by a running installer, is left for a later start.
+                    try {
+                        di.GetFiles().ToList().ForEach(f => f.Delete());
+                        di.Delete(true);
+                    } catch (IOException ex) {
+                        Console.WriteLine(ex.Message);
+                    }
                 }
             }
             while (true) {

@@ -22,6 +22,7 @@ namespace Belnonor
 
         public AbstractImageEvent()
         {
+            MyImage = this;
             this.MyImage.MouseLeave += myImage_MouseLeave;
             this.MyImage.MouseEnter += myImage_MouseEnter;
         }

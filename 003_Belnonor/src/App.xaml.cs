@@ -472,7 +472,7 @@ namespace Belnonor
         /// </summary>
         private static void Init134Data()
         {
-            var personName = new[] { "AA", "BB", "CC", "DD", "DD", "GG", "HH", "II", "JJ", "KK", "LL", "MM", "NN", "PP" };
+            var personName = new[] { "AA", "BB", "CC", "DD", "FF", "GG", "HH", "II", "JJ", "KK", "LL", "MM", "NN", "PP" };
             // 14 prefixes with up to 10 items each, except the last prefix which stops after 4,
             // gives 13 * 10 + 4 = 134 entries in Sound134 and Bitmaps134. Both lists are appended
             // in the same iteration, so index k of one matches index k of the other.
@@ -630,14 +630,22 @@ namespace Belnonor
             // Every top-level folder in the temp path whose name begins with the prefix is
             // removed. This includes leftovers that FreeResources could not delete on an earlier
             // exit. For the prefix used by OnStartup the pattern is "bs-resource-extractor-*". A
-            // folder that cannot be deleted makes this method throw, and nothing here catches it.
+            // folder still in use, such as by an instance that is still ending, is left for a later
+            // start.
             var oldDirs = di.GetDirectories(string.Format("{0}*", prefix), SearchOption.TopDirectoryOnly);
             if (oldDirs.Length > 0)
             {
                 foreach (var directoryInfo in oldDirs)
                 {
-                    directoryInfo.GetFiles().ToList().ForEach(f => f.Delete());
-                    directoryInfo.Delete(true);
+                    try
+                    {
+                        directoryInfo.GetFiles().ToList().ForEach(f => f.Delete());
+                        directoryInfo.Delete(true);
+                    }
+                    catch (IOException ex)
+                    {
+                        Console.WriteLine(ex.Message);
+                    }
                 }
             }
 

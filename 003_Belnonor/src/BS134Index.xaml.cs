@@ -62,6 +62,8 @@ namespace Belnonor
                 _indexs.Add(item);
                 
             }
+            // A repeated call lets go of the slider the previous call hooked.
+            if (_sliderControl != null) _sliderControl.ValueChanged -= SliderControlValueChanged;
             _sliderControl = sliderControl;
             _sliderControl.ValueChanged += SliderControlValueChanged;
     

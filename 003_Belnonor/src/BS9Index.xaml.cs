@@ -287,6 +287,8 @@ namespace Belnonor
         {
             _isLeft = isLeft;
             _sliderPage = sliderPage;
+            // A repeated call lets go of the slider the previous call hooked.
+            if (_sliderControl != null) _sliderControl.ValueChanged -= SliderControlValueChanged;
             _sliderControl = sliderControl;
             _sliderControl.ValueChanged += SliderControlValueChanged;
             // The first two children are the background image and stackPanelView. Only items added
@@ -383,7 +385,7 @@ namespace Belnonor
             // Playback stops before the items are reset.
             PlayingItem = null;
 
-            _items.AddRange(SelectedItems);
+            _items.AddRange(SelectedItems.Except(_items));
             
             SelectedItems.Clear();
 

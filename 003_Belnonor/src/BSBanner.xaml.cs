@@ -62,10 +62,12 @@ namespace Belnonor
                     {
                         if (stream != null)
                         {
-                            Image img = Image.FromStream(stream);
-                            var im = BSImageUtils.RemoveTransparent(img);
-                            // Images are scaled to the control's 344x133 size.
-                            return BSImageUtils.ResizeImage(im, new Size(344, 133)); 
+                            using (Image img = Image.FromStream(stream))
+                            using (var im = BSImageUtils.RemoveTransparent(img))
+                            {
+                                // Images are scaled to the control's 344x133 size.
+                                return BSImageUtils.ResizeImage(im, new Size(344, 133));
+                            }
                         }
                     }
                 }

@@ -20,8 +20,9 @@ namespace Belnonor
         #region Set DDay
         /// <summary>
         /// Draws the ones digit into imgDDay3 for values 1 to 999, with tens and hundreds to its
-        /// left. Zero or a negative value changes no image. From 1000 up, only the first three
-        /// digits are shown, so 1234 shows 1, 2, 3.
+        /// left; the digit images a shorter value leaves unused are cleared. Zero or a negative
+        /// value changes no image. From 1000 up, only the first three digits are shown, so 1234
+        /// shows 1, 2, 3.
         /// </summary>
         public void SetDDay(int dday)
         {
@@ -31,6 +32,7 @@ namespace Belnonor
             {
                 //[imgDDay3] set source
                 srcImagePath = string.Format("/HG;component/Images/D-Day-Small/D_small_00{0}.png", dday);
+                imgDDay1.Source = imgDDay2.Source = null;
                 // This is a pack URI into the HG assembly, so each digit image must be compiled
                 // into that assembly as a resource.
                 imgDDay3.Source = new BitmapImage(new Uri(srcImagePath, UriKind.RelativeOrAbsolute));
@@ -46,6 +48,7 @@ namespace Belnonor
                 srcImagePath2 = string.Format("/HG;component/Images/D-Day-Small/D_small_00{0}.png", dday.ToString().Substring(1, 1));
 
                 //[imgDDay2] set source
+                imgDDay1.Source = null;
                 imgDDay2.Source = new BitmapImage(new Uri(srcImagePath1, UriKind.RelativeOrAbsolute));
 
                 //[imgDDay3] set source

@@ -244,13 +244,15 @@ namespace Belnonor
         /// <summary>
         /// Runs on a worker thread. The direction comes from State, which callers set before
         /// RunWorkerAsync: a running state plays the turn-on animation, and Stop plays the turn-off
-        /// animation.
+        /// animation. A TurnOff during the turn-on animation marks it cancelled, so the completion
+        /// runs the turn-off next.
         /// </summary>
         private void BackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
         {
             if (IsTurnOn)
             {
                 TurnOnGenerate();
+                e.Cancel = _backgroundWorker.CancellationPending;
                 return;
             }
             TurnOffGenerate();
@@ -432,11 +434,12 @@ namespace Belnonor
         }
 
         /// <summary>
-        /// Unhooking the tick freezes _countNum where it is; Resume continues from there.
+        /// Unhooking the tick freezes _countNum where it is; Resume continues from there. Ignored
+        /// once the session is stopping.
         /// </summary>
         private void ImgPauseMouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (State != GenerateState.Pause)
+            if (State != GenerateState.Pause && State != GenerateState.Stop)
             {
                 imgPause.MouseDown -= ImgPauseMouseDown;
                 imgPause.IsActive = false;

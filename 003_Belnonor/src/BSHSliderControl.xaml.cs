@@ -14,7 +14,7 @@ namespace Belnonor
         private bool _dragModeEnabled = false;
         private Point _startDragPoint;
         private double _maxSliderValue = 100;
-        private int _value = 40;
+        private int _value = 100;
 
         public BSHSliderControl()
         {

@@ -208,10 +208,11 @@ namespace Belnonor
 
             if (isNew)
             {
+                _isLeft = isLeft;
                 var aimate = _isLeft ? _leftAnimation : _rightAnimation;
                 // Repeats the sequence once per keyframe: 10 frames of 30 ms play 10 times, 3000
                 // ms in all. Runs only when isLeft differs from the stored side or the strip is
-                // inactive.
+                // inactive, and stores the new side.
                 aimate.RepeatBehavior = new RepeatBehavior(aimate.KeyFrames.Count);
                 this.BeginAnimation(BackgroundProperty, aimate);
             }

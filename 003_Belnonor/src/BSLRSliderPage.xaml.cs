@@ -99,8 +99,9 @@ namespace Belnonor
             _isCurrentPage = true;
             // Each call to Initialize adds another tick subscription and, when the list is
             // non-null, another set of button and slider handlers. Calling it more than once makes
-            // each handler run that many times.
+            // each handler run that many times. Unloading the page, as logout does, removes the tick.
             App.HgTimer.Tick += BelnonorTimerTick;
+            Unloaded += delegate { App.HgTimer.Tick -= BelnonorTimerTick; };
         }
 
         /// <summary>
@@ -191,13 +192,12 @@ namespace Belnonor
 
         private void BShSliderControlValueChanged()
         {
-            // The slider value maps to an entry index as 18 minus the value, so a value of 3 shows
-            // entry 15 and a value of 18 shows entry 0. A value of 0 would give 18 and is skipped
-            // here. Any other result outside the list, such as 20 giving -2, is dropped by
-            // SetValueLRSlider's range check.
-            if (18 - (int)bSHSliderControl.Value < 18)
+            // The slider value is the entry index, as SetLeftSlider places it, and paging goes on
+            // from there. A result outside the list is dropped by SetValueLRSlider's range check.
+            if (bSHSliderControl.Value < _bsUsageGraph.Count)
             {
-                SetValueLRSlider(18 - (int)bSHSliderControl.Value);
+                _indexPage = bSHSliderControl.Value;
+                SetValueLRSlider(_indexPage);
             }
         }
 

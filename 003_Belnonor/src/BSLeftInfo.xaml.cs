@@ -33,14 +33,15 @@ namespace Belnonor
 
         /// <summary>
         /// Call this once, from the UI thread. RefreshData runs first so the first tick already has
-        /// the date-time tag. Each call adds another Tick handler, and this class does not remove
-        /// it.
+        /// the date-time tag. Each call adds another Tick handler; unloading the panel, as logout
+        /// does, removes it.
         /// </summary>
         public void Initialize()
         {
             RefreshData();
 
             App.HgTimer.Tick += Tick;
+            Unloaded += delegate { App.HgTimer.Tick -= Tick; };
         }
 
         /// <summary>

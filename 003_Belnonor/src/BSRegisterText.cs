@@ -223,8 +223,8 @@ namespace Belnonor
         public const String EMAIL_ALREADY_REGISTERED_MSG_ES = "Este email yá está registrado.";
         public const String EMAIL_ALREADY_REGISTERED_MSG_EN = "Email address already registered.";
 
-        public const String INVALID_EMAIL_ADDRESS_MSG_PT = "Email incorrecto.";
-        public const String INVALID_EMAIL_ADDRESS_MSG_ES = "Email incorreto.";
+        public const String INVALID_EMAIL_ADDRESS_MSG_PT = "Email incorreto.";
+        public const String INVALID_EMAIL_ADDRESS_MSG_ES = "Email incorrecto.";
         public const String INVALID_EMAIL_ADDRESS_MSG_EN = "Invalid email address.";
 
         public const String REQUEST_PROCESSING_ERROR_MSG_EN = "Request Processing Error, Please try again.";
@@ -598,7 +598,7 @@ namespace Belnonor
             switch (langTag)
             {
                 case "EN":
-                    return PRIVACY_TAG_ES;
+                    return PRIVACY_TAG_EN;
                 case "PT":
                     return PRIVACY_TAG_PT;
                 case "ES":

@@ -30,6 +30,7 @@ namespace Belnonor {
             Owner = Application.Current.MainWindow;
 
             App.LanguageChanged += AppLanguageChanged;
+            Closed += delegate { App.LanguageChanged -= AppLanguageChanged; };
             SetLanguage(new BSLocale(App.BsLanguageId));
 
             cboProfession.SelectionChanged += cboProfession_SelectionChanged;
@@ -143,7 +144,7 @@ namespace Belnonor {
 
         void cboProfession_SelectionChanged(object sender, SelectionChangedEventArgs e) { CheckProfession(); }
 
-        void AppLanguageChanged() { SetLanguage(new BSLocale(App.BsLanguageId)); }
+        void AppLanguageChanged() { SetLanguage(_bsLocale = new BSLocale(App.BsLanguageId)); }
 
         /// <summary>
         /// The bslocale argument is only passed along when re-queuing. The texts themselves are
@@ -443,7 +444,7 @@ namespace Belnonor {
 
 
 
-        private readonly BSLocale _bsLocale = new BSLocale(App.BsLanguageId);
+        private BSLocale _bsLocale = new BSLocale(App.BsLanguageId);
         bool _defaultEmailTag, _defaultEmailTag2, _defaultFnTag, _defaultLnTag, _defaultPassword, _defaultPassword2;
         bool _isValid;
     }

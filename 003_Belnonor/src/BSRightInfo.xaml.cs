@@ -177,7 +177,7 @@ namespace Belnonor
             {
                 case 1:
                     lbIndex.Content = "001";
-                    lbFrequecy.Content = "002548";
+                    lbFrequecy.Content = "00254";
                     break;
 
                 case 2:
@@ -823,7 +823,7 @@ namespace Belnonor
 
                 case 130:
                     lbIndex.Content = "130";
-                    lbFrequecy.Content = "10248";
+                    lbFrequecy.Content = "10548";
                     break;
 
                 case 131:

@@ -18,6 +18,7 @@ namespace Belnonor
             _bsLocale  = new BSLocale(locale);
             UpdateText();
             App.LanguageChanged += AppLanguageChanged;
+            Closed += delegate { App.LanguageChanged -= AppLanguageChanged; };
         }
 
         void AppLanguageChanged()

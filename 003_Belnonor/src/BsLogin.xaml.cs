@@ -178,7 +178,7 @@ namespace Belnonor
         {
             if (txtEmail.Text.IsEmail())
             {
-                IsValid = true;
+                IsValid = txtPassword.Password.Length > 0;
                 imgEmail.Source = new BitmapImage(new Uri(_urlImageOk, UriKind.RelativeOrAbsolute));
             }
             else
@@ -192,7 +192,7 @@ namespace Belnonor
         {
             if (txtPassword.Password.Length > 0)
             {
-                IsValid = true;
+                IsValid = txtEmail.Text.IsEmail();
                 imgPassword.Source = new BitmapImage(new Uri(_urlImageOk, UriKind.RelativeOrAbsolute));
             }
             else

@@ -16,7 +16,8 @@ namespace Belnonor
         
         /// <summary>
         /// Digits are right-aligned: the last digit always goes to imgDDay3, tens to imgDDay2 and
-        /// hundreds to imgDDay1. Each digit d uses D_00d.png.
+        /// hundreds to imgDDay1; those a shorter value leaves unused are cleared. Each digit d uses
+        /// D_00d.png.
         /// </summary>
         public void SetDDay(int dday)
         {
@@ -25,6 +26,7 @@ namespace Belnonor
             if (dday > 0 && dday <= 9)
             {
                 strDdayPath = string.Format("/HG;component/Images/D-Day/D_00{0}.png", dday);
+                imgDDay1.Source = imgDDay2.Source = null;
                 imgDDay3.Source = new BitmapImage(new System.Uri(strDdayPath, UriKind.RelativeOrAbsolute));
                 return;
             }
@@ -38,6 +40,7 @@ namespace Belnonor
                 strDdayPath  = string.Format("/HG;component/Images/D-Day/D_00{0}.png", dday.ToString().Substring(0, 1));
                 strDdayPath1 = string.Format("/HG;component/Images/D-Day/D_00{0}.png", dday.ToString().Substring(1, 1));
 
+                imgDDay1.Source = null;
                 imgDDay2.Source = new BitmapImage(new System.Uri(strDdayPath, UriKind.RelativeOrAbsolute));
                 imgDDay3.Source = new BitmapImage(new System.Uri(strDdayPath1, UriKind.RelativeOrAbsolute));
 

@@ -12,15 +12,15 @@ namespace Belnonor
 {
     public class ServiceClient
     {
-        private const String LOGIN_URL = "http://service.example/bsadmin/HG/verifyCredentials_12.php";
-        private const String REGISTER_USER_URL = "http://www.service.example/bsadmin/HG/registeruserHG_12.php";
+        private const String LOGIN_URL = "https://service.example/bsadmin/HG/verifyCredentials_12.php";
+        private const String REGISTER_USER_URL = "https://www.service.example/bsadmin/HG/registeruserHG_12.php";
         private const String USAGEDATA_URL = "http://www.service.example/bsadmin/HG/updateHGUsageData_12.php";
         private const String UPDATE_LANGUAGE_URL = "http://www.service.example/bsadmin/HG/updateHGLanguage_12.php";
         private const String SYNCHRONIZE_URL = "http://www.service.example/bsadmin/HG/HGSynchronize_12.php";
         private const String BS_UPDATEINFO_URL = "http://www.service.example/bsadmin/HG/updateHGUsrInfo_12.php";
         private const String BS_TECH_SUPPORT_URL = "http://www.service.example/bsadmin/techsupport/techsupportHG.php";
         private const String BANNERINFO_URL = "http://service.example/bsadmin/HG/HGDownloadBanner_12.php";
-        private const String CHANGE_PASSWORD_URL = "http://service.example/bsadmin/HG/changepassword_12.php";
+        private const String CHANGE_PASSWORD_URL = "https://service.example/bsadmin/HG/changepassword_12.php";
         
         private const String BS_HGTOKEN_TAG = "HGTOKEN";
         private const String BS_DISTRIBUTOR_TAG = "distributorcode";
@@ -308,10 +308,8 @@ namespace Belnonor
                 var webClient = new BsWebClient();
                 webClient.Headers["Content-Type"] = "application/x-www-form-urlencoded";
                 var rawVal = webClient.DownloadData(url);
-                using (var ms = new MemoryStream(rawVal))
-                {
-                    rV = Image.FromStream(ms);
-                }
+                // The stream stays open: the image reads from it for as long as it is used.
+                rV = Image.FromStream(new MemoryStream(rawVal));
             }
             catch(Exception ex)
             {

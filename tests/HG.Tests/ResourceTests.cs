@@ -19,7 +19,7 @@ namespace HG.Tests
         {
             // The names App.CreateMediaPlayer asks for: Init134Data's 14 prefixes (the last one
             // stopping at 4) and Init9Data's EE01-EE09.
-            var prefixes = new[] { "AA", "BB", "CC", "DD", "DD", "GG", "HH", "II", "JJ", "KK", "LL", "MM", "NN", "PP" };
+            var prefixes = new[] { "AA", "BB", "CC", "DD", "FF", "GG", "HH", "II", "JJ", "KK", "LL", "MM", "NN", "PP" };
             var names = new List<string>();
             for (var i = 0; i < 14; i++)
                 for (var j = 1; j <= (i == 13 ? 4 : 10); j++)

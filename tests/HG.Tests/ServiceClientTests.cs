@@ -1,6 +1,7 @@
 extern alias stub;
 
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Net;
 using System.Net.Sockets;
@@ -23,9 +24,23 @@ namespace HG.Tests
             _server = new stub::HGService.HGServer(Port, AppDomain.CurrentDomain.BaseDirectory);
             _server.Start();
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + Port);
+            // The password calls go over HTTPS: they are noted and passed on as plain HTTP.
+            WebRequest.RegisterPrefix("https://service.example/", new PlainCreator());
+            WebRequest.RegisterPrefix("https://www.service.example/", new PlainCreator());
         }
 
         public int Port { get; private set; }
+
+        public static readonly HashSet<string> SentOverHttps = new HashSet<string>();
+
+        private class PlainCreator : IWebRequestCreate
+        {
+            public WebRequest Create(Uri uri)
+            {
+                SentOverHttps.Add(uri.AbsolutePath);
+                return WebRequest.Create(new UriBuilder(uri) { Scheme = "http", Port = 80 }.Uri);
+            }
+        }
 
         public static int FreePort()
         {
@@ -77,6 +92,7 @@ namespace HG.Tests
             Assert.Equal(200, _client.Login("login@example.com", "secret"));
             Assert.Equal(401, _client.Login("login@example.com", "wrong"));
             Assert.Equal(401, _client.Login("nobody@example.com", "secret"));
+            Assert.Contains("/bsadmin/HG/verifyCredentials_12.php", StandInFixture.SentOverHttps);
         }
 
         [Fact]
@@ -87,6 +103,7 @@ namespace HG.Tests
             Assert.Equal(401, _client.ChangePassword("password@example.com", "wrong", "new"));
             Assert.Equal(200, _client.ChangePassword("password@example.com", "old", "new"));
             Assert.Equal(200, _client.Login("password@example.com", "new"));
+            Assert.Contains("/bsadmin/HG/changepassword_12.php", StandInFixture.SentOverHttps);
         }
 
         [Fact]
